@@ -27,9 +27,7 @@ namespace utils_eps_to_png
                 };
 
                 // Load the EPS image
-                int lastSlashIndex = vetor_image_path.LastIndexOf("\\");
-                // LastIndexOf returns -1 when there is no backslash, so the whole argument becomes
-                // the title; a path using only forward slashes keeps its folders here.
+                int lastSlashIndex = vetor_image_path.LastIndexOfAny(new[] { '\\', '/' });
                 string image_title = vetor_image_path.Substring(lastSlashIndex + 1);
                 Image image = Image.Load(vetor_image_path);
                 (image as EpsImage).PreviewToExport = EpsPreviewFormat.Default;
